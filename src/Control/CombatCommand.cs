@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using MazeGame.Engine.Control;
+using MazeGame.Engine.Entity;
+namespace MazeGame.Engine.Control
+{
+    /// <summary>
+    /// Resolves one round of combat: every player party member strikes a random hostile, then every
+    /// surviving hostile strikes a random player party member.
+    /// </summary>
+    class CombatCommand : Command
+    {
+
+        public override CommandResponse Execute(ParsedInput userInput, PlayerCharacter thePlayer)
+        {
+            // A fight must already have been triggered; in the Passive state no round is played
+            // and nothing changes.
+            if (thePlayer.CombatState == CombatState.Passive)
+                return new CommandResponse("You cannot attack without triggering a fight.");
+            string response = "";
+            bool gameover = false;
+            Party confrontationParty = new Party();
+
+            //Scan the area to find the foes such that are hostile only.
+
+            for (int i = 0; i < thePlayer.CurrentLocation.GameCharacters.Count; i++)
+            {
+                // Exact type comparison, so subclasses of NonPlayerCharacter are never gathered as
+                // foes.
+                if (thePlayer.CurrentLocation.GameCharacters[i].GetType() == typeof(NonPlayerCharacter))
+                {
+                    NonPlayerCharacter n = (NonPlayerCharacter)thePlayer.CurrentLocation.GameCharacters[i];
+                    if (n.IsHostile)
+                        confrontationParty.NPCs.Add(n);
+                }
+            }
+            Party playerParty = thePlayer.Party;
+
+            response += "\n\nTURN: PLAYER PARTY\n\n";
+            for (int i = 0; i < playerParty.NPCs.Count; i++)
+            {
+                GameCharacter character1 = playerParty.NPCs[i];
+                int attack = character1.DoAttack();
+                // Picks a target at random among the remaining hostiles; the Dice range is 0 to
+                // Count - 1, so it matches a list index.
+                GameCharacter character2 = confrontationParty.NPCs[new Dice(0, confrontationParty.NPCs.Count - 1).roll()];
+                int defense = character2.DoDefend();
+                int result = attack - defense;
+                if (result < 0)
+                    result = 0;
+                character2.LifePoints -= result;
+                string status = "ALIVE";
+                int loot = 0;
+                // Death needs life strictly below zero, so a character left at exactly 0 stays
+                // ALIVE.
+                if (character2.LifePoints < 0)
+                {
+                    // The dead foe leaves both the fight and the location, so later attackers and
+                    // later turns never target it.
+                    confrontationParty.NPCs.Remove(character2);
+                    thePlayer.CurrentLocation.GameCharacters.Remove(character2);
+                    status = "DEAD";
+                    // Gold earned is the summed Value of whatever armour, shield and weapon the
+                    // foe had equipped, e.g. 10 + 5 + 15 = 30.
+                    if (character2.Armor != null)
+                        loot += character2.Armor.Value;
+                    if (character2.Shield != null)
+                        loot += character2.Shield.Value;
+                    if (character2.Weapon != null)
+                        loot += character2.Weapon.Value;
+                    thePlayer.GoldPoints += loot;
+                }
+                response += "---------------------------------------------\n";
+                response += "Offensive: " + character1.Name+ "\n";
+                response += "Defensive: " + character2.Name + "\n";
+                if (character1.Weapon != null)
+                    response += "Offensive Weapon used: " +character1.Weapon.Label + "\n";
+                else response += "Offensive Weapon used: Fist\n";
+                if (character2.Armor != null)
+                    response += "Defensive Armor: " + character2.Armor.Label + "\n";
+                else response += "Defensive Armor: Naked body\n";
+                if (character2.Shield != null)
+                    response += "Defensive Shield: " + character2.Shield.Label + "\n";
+                else response += "Defensive Shield: None\n";
+                response += "Inflicted damage to defensive character: " + result + "\n";
+                response += "Defensive character life left: " + character2.LifePoints + "\n";
+                response += "Defensive character status: " + status + "\n";
+                if (status.Equals("DEAD"))
+                    response += "Gold Points Earned: " + loot + "\n";
+                // Once every hostile is dead the fight ends, and the remaining party members do
+                // not attack.
+                if (confrontationParty.NPCs.Count == 0)
+                {
+                    thePlayer.CombatState = CombatState.Passive;
+                    break;
+                }
+            }
+            // The enemy turn only happens if a hostile survived the player turn.
+            if(confrontationParty.NPCs.Count>0)
+            {
+                response += "\n\nTURN: ENEMY PARTY\n\n";
+                for (int i = 0; i < confrontationParty.NPCs.Count; i++)
+                {
+                    GameCharacter character1 = confrontationParty.NPCs[i];
+                    int attack = character1.DoAttack();
+                    GameCharacter character2 = playerParty.NPCs[new Dice(0, playerParty.NPCs.Count - 1).roll()];
+                    int defense = character2.DoDefend();
+                    int result = attack - defense;
+                    if (result < 0)
+                        result = 0;
+                    character2.LifePoints -= result;
+                    string status = "ALIVE";
+                    if (character2.LifePoints < 0)
+                    {
+                        confrontationParty.NPCs.Remove(character2);
+                        thePlayer.CurrentLocation.GameCharacters.Remove(character2);
+                        status = "DEAD";
+                    }
+                    response += "---------------------------------------------\n";
+                    response += "Offensive: " + character1.Name + "\n";
+                    response += "Defensive: " + character2.Name + "\n";
+                    if (character1.Weapon != null)
+                        response += "Offensive Weapon used: " + character1.Weapon.Label + "\n";
+                    else response += "Offensive Weapon used: Fist\n";
+                    if (character2.Armor != null)
+                        response += "Defensive Armor: " + character2.Armor.Label + "\n";
+                    else response += "Defensive Armor: Naked body\n";
+                    if (character2.Shield != null)
+                        response += "Defensive Shield: " + character2.Shield.Label + "\n";
+                    else response += "Defensive Shield: None\n";
+                    response += "Inflicted damage to defensive character: " + result + "\n";
+                    response += "Defensive character life left: " + character2.LifePoints + "\n";
+                    response += "Defensive character status: " + status + "\n";
+
+                }
+                // Game over is decided by the player's own life, using <= 0, which differs from
+                // the < 0 test used for party members.
+                if(thePlayer.LifePoints<=0)
+                {
+                    response += "\n\nYOUR GAME CHARACTER IS DEAD.\n\n";
+                    gameover = true;
+                }
+            }
+            CommandResponse res= new CommandResponse(response);
+            res.FinishedGame = gameover;
+            return res;
+        }
+    }
+}
