@@ -12,8 +12,7 @@ namespace MazeGame.Engine.Entity {
         }
 
         /// <summary>
-        /// The upper bound of Random.Next is exclusive, so the maximum is never rolled. Dice(1,4)
-        /// gives 1 to 3.
+        /// Rolls from min to max, both included: Dice(1,4) gives 1 to 4.
         /// </summary>
         public int roll() {
             // A new Random is seeded from the clock on each call. The sleep spaces out
@@ -23,8 +22,8 @@ namespace MazeGame.Engine.Entity {
             // This also changes maxValue for every later roll of this Dice. Equal min and max
             // return min.
             if (minValue > maxValue)
-                maxValue = minValue + 1;
-            return random.Next(minValue, maxValue);
+                maxValue = minValue;
+            return random.Next(minValue, maxValue + 1);
         }
     }
 }
