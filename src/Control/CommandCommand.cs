@@ -14,7 +14,7 @@ namespace MazeGame.Engine.Control
             response += "combat (combat) = Player party attacks an enemy party in the current location.\n";
             response += "drop (drop itemLabel) = Drops an item from the back pack into the floor.\n";
             response += "escape (escape) = Flee from a battle.\n";
-            response += "forsale (forsale weapon, forsale armor, forsale shield) = Displays items for sale.\n";
+            response += "forsale (forsale weapons, forsale armors, forsale shields) = Displays items for sale.\n";
             response += "get (get itemLabel) = Get an item from the floor into the backpack.\n";
             response += "go (go UP, go DOWN, go LEFT, go RIGHT) = The player moves a direction.\n";
             response += "inventory (inventory) = Display the contents of the backpack.\n";

@@ -38,7 +38,7 @@ namespace MazeGame.Engine.Control {
             // The gold is credited before the item is removed. Removing by label takes the first
             // stored item under that label, the same one GetItem returned.
             thePlayer.Backpack.RemoveItem(itemLabel);
-            return new CommandResponse("You have successfully purchased the item.");
+            return new CommandResponse("You have successfully sold the item.");
         }
     }
 }
