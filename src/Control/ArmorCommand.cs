@@ -10,7 +10,7 @@ namespace MazeGame.Engine.Control {
             else {
                 String itemLabel = userInput.Arguments[0];
                 Item item = thePlayer.Backpack.GetItem(itemLabel);
-                if (item == null) {
+                if (!(item is Armor)) {
                     return new CommandResponse("The armor cannot be found in your back pack.");
                 }
                 else {
@@ -19,7 +19,6 @@ namespace MazeGame.Engine.Control {
                     // again.
                     if (thePlayer.Armor != null)
                         thePlayer.Backpack.AddItem(thePlayer.Armor);
-                    // The cast throws if the labelled backpack item is not an Armor.
                     Armor armor = (Armor)thePlayer.Backpack.RemoveItem(itemLabel);
                     thePlayer.Armor = armor;
                     return new CommandResponse("Armor is now equipped.");

@@ -112,7 +112,10 @@ namespace MazeGame.Engine.Control
                     string status = "ALIVE";
                     if (character2.LifePoints < 0)
                     {
-                        confrontationParty.NPCs.Remove(character2);
+                        // A dead member leaves the player's party; the player stays in it, and the
+                        // game ends after this turn.
+                        if (character2 != thePlayer)
+                            playerParty.NPCs.Remove(character2);
                         thePlayer.CurrentLocation.GameCharacters.Remove(character2);
                         status = "DEAD";
                     }

@@ -83,9 +83,10 @@ namespace MazeGame.Engine.Control
                     // alive, while the player's game ends at 0 or less.
                     if (defensive.LifePoints < 0)
                     {
-                        // Removes only from the enemy list and the block, not from the player's
-                        // party; the loop index is not adjusted.
-                        party.NPCs.Remove(defensive);
+                        // A dead member leaves the player's party; the player stays in it, and the
+                        // game ends after this turn.
+                        if (defensive != thePlayer)
+                            thePlayer.Party.NPCs.Remove(defensive);
                         thePlayer.CurrentLocation.GameCharacters.Remove(defensive);
                         currentAlive = "DEAD";
                     }

@@ -29,8 +29,7 @@ namespace MazeGame.Engine.Control
             string returnString = "";
             for(int i=0;i<npcs.Count;i++)
             {
-                // Assignment, not append, so with several recruits only the last name is reported.
-                returnString = npcs[i].Name + " has joined your party.\n";
+                returnString += npcs[i].Name + " has joined your party.\n";
                 thePlayer.Party.NPCs.Add(npcs[i]);
                 // Removing from a separate list avoids changing GameCharacters while indexing it.
                 thePlayer.CurrentLocation.GameCharacters.Remove(npcs[i]);

@@ -10,7 +10,7 @@ namespace MazeGame.Engine.Control {
             else {
                 String itemLabel = userInput.Arguments[0];
                 Item item = thePlayer.Backpack.GetItem(itemLabel);
-                if (item == null) {
+                if (!(item is Shield)) {
                     return new CommandResponse("The shield cannot be found in your back pack.");
                 }
                 else {
@@ -18,7 +18,6 @@ namespace MazeGame.Engine.Control {
                     // has the same effect as in ArmorCommand.
                     if (thePlayer.Shield != null)
                         thePlayer.Backpack.AddItem(thePlayer.Shield);
-                    // Throws if the labelled backpack item is not a Shield.
                     Shield shield = (Shield)thePlayer.Backpack.RemoveItem(itemLabel);
                     thePlayer.Shield = shield;
                     return new CommandResponse("Shield is now equipped.");

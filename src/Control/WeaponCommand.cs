@@ -16,7 +16,7 @@ namespace MazeGame.Engine.Control
 
             Item weaponNameItem = thePlayer.Backpack.GetItem(weaponName);
 
-            if (weaponNameItem == null)
+            if (!(weaponNameItem is Weapon))
                 return new CommandResponse("The weapon cannot be found in your back pack.");
 
             // The old weapon goes into the backpack before the new one comes out; if the backpack
@@ -24,7 +24,6 @@ namespace MazeGame.Engine.Control
             if (thePlayer.Weapon != null)
                 thePlayer.Backpack.AddItem(thePlayer.Weapon);
 
-            // The cast throws if the named item is not a Weapon.
             Weapon wp = (Weapon)thePlayer.Backpack.RemoveItem(weaponName);
             thePlayer.Weapon = wp;
 

@@ -114,6 +114,13 @@ namespace MazeGame.Tests
             Assert.Equal("Weapon is now equipped.", Play(thePlayer, "weapon Longsword").Message);
             Assert.Equal("Shield is now equipped.", Play(thePlayer, "shield SmallSteelShield").Message);
 
+            // The label of another kind of item changes nothing.
+            string before = thePlayer.Backpack.ToString();
+            Assert.Equal("The armor cannot be found in your back pack.", Play(thePlayer, "armor Dagger").Message);
+            Assert.Equal("The weapon cannot be found in your back pack.", Play(thePlayer, "weapon Buckler").Message);
+            Assert.Equal("The shield cannot be found in your back pack.", Play(thePlayer, "shield Padded").Message);
+            Assert.Equal(before, thePlayer.Backpack.ToString());
+
             Assert.Equal("Leather", thePlayer.Armor.Label);
             Assert.Equal("Longsword", thePlayer.Weapon.Label);
             Assert.Equal("SmallSteelShield", thePlayer.Shield.Label);
@@ -226,6 +233,21 @@ namespace MazeGame.Tests
             Assert.Equal(0, thePlayer.LifePoints);
             Assert.Contains("YOUR GAME CHARACTER IS DEAD", lost.Message);
             Assert.True(lost.FinishedGame);
+
+            // Agility 32 stops every blow but the foe's 2 against the ally's agility 1, so the ally
+            // dies and leaves the party.
+            NonPlayerCharacter tough = new NonPlayerCharacter("Guard");
+            tough.Agility = 32;
+            thePlayer = Fight(tough, out _);
+            thePlayer.Agility = 32;
+            NonPlayerCharacter ally = new NonPlayerCharacter("Ally");
+            ally.Agility = 1;
+            ally.LifePoints = 1;
+            thePlayer.Party.NPCs.Add(ally);
+            for (int i = 0; i < 40 && ally.LifePoints >= 0; i++)
+                Play(thePlayer, "combat");
+            Assert.DoesNotContain(ally, thePlayer.Party.NPCs);
+            Assert.Contains(thePlayer, thePlayer.Party.NPCs);
         }
 
         [Fact]
@@ -258,6 +280,20 @@ namespace MazeGame.Tests
                 }
             }
             Assert.True(fled && attacked);
+
+            // An ally that a failed escape kills leaves the party.
+            NonPlayerCharacter ally = new NonPlayerCharacter("Ally");
+            ally.Agility = 1;
+            ally.LifePoints = 1;
+            PlayerCharacter withAlly = null;
+            for (int i = 0; i < 60 && ally.LifePoints >= 0; i++)
+            {
+                withAlly = Fight(new NonPlayerCharacter("Guard"), out _);
+                withAlly.Party.NPCs.Add(ally);
+                Play(withAlly, "escape");
+            }
+            Assert.DoesNotContain(ally, withAlly.Party.NPCs);
+            Assert.Contains(withAlly, withAlly.Party.NPCs);
         }
 
         [Fact]
