@@ -142,8 +142,7 @@ namespace MazeGame
             myDrinkingLounge.AddExit("RIGHT", olympicPoolExit15);
 
             myLibrary.AddExit("UP", lockerRoomExit8);
-            // This exit leads from block 12 back to block 12 itself.
-            myLibrary.AddExit("DOWN", libraryExit12);
+            myLibrary.AddExit("DOWN", raquetClubLoungeExit16);
 
             myStudyLounge.AddExit("LEFT", weightRoomExit17);
             myStudyLounge.AddExit("RIGHT", residenceHallExit9);
