@@ -85,7 +85,7 @@ namespace MazeGame.Engine.Entity {
             get {
                 // This bound relies on the field already being clamped to 1 or more by the
                 // Strength setter.
-                if ((strength - 1) > 45)
+                if ((strength - 1) > STRENGTH_MODIFIER_CHART.Length - 1)
                     return STRENGTH_MODIFIER_CHART[STRENGTH_MODIFIER_CHART.Length - 1];
                 else
                     return STRENGTH_MODIFIER_CHART[strength - 1];
@@ -122,7 +122,7 @@ namespace MazeGame.Engine.Entity {
                 strength = value;
                 if (strength < 1)
                     strength = 1;
-                if (strength > 28)
+                if (strength > WEIGHT_CHART.Length - 1)
                     capacity = WEIGHT_CHART[WEIGHT_CHART.Length - 1];
                 else
                     capacity = WEIGHT_CHART[strength - 1];
