@@ -24,8 +24,7 @@ namespace MazeGame.Engine.Control
                 
             }
 
-            string returnString = returnGameCharacter;
-            return new CommandResponse(returnString);
+            return new CommandResponse(returnGameCharacter);
         }
     }
 }

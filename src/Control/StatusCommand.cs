@@ -4,9 +4,7 @@ using MazeGame.Engine.Entity;
 namespace MazeGame.Engine.Control {
     class StatusCommand : Command {
         public override CommandResponse Execute(ParsedInput userInput, PlayerCharacter thePlayer) {
-            String result = "";
-
-            result = "Status Report\n";
+            String result = "Status Report\n";
             result += "--------------------------------\n";
             // The "/20" is fixed text and matches the starting life points set in GameCharacter.
             result += "Health: " + thePlayer.LifePoints + "/20\n";
