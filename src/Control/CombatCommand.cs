@@ -39,51 +39,51 @@ namespace MazeGame.Engine.Control
             response += "\n\nTURN: PLAYER PARTY\n\n";
             for (int i = 0; i < playerParty.NPCs.Count; i++)
             {
-                GameCharacter character1 = playerParty.NPCs[i];
-                int attack = character1.DoAttack();
+                GameCharacter attacker = playerParty.NPCs[i];
+                int attack = attacker.DoAttack();
                 // Picks a target at random among the remaining hostiles; the Dice range is 0 to
                 // Count - 1, so it matches a list index.
-                GameCharacter character2 = confrontationParty.NPCs[new Dice(0, confrontationParty.NPCs.Count - 1).roll()];
-                int defense = character2.DoDefend();
+                GameCharacter defender = confrontationParty.NPCs[new Dice(0, confrontationParty.NPCs.Count - 1).roll()];
+                int defense = defender.DoDefend();
                 int result = attack - defense;
                 if (result < 0)
                     result = 0;
-                character2.LifePoints -= result;
+                defender.LifePoints -= result;
                 string status = "ALIVE";
                 int loot = 0;
                 // Death needs life strictly below zero, so a character left at exactly 0 stays
                 // ALIVE.
-                if (character2.LifePoints < 0)
+                if (defender.LifePoints < 0)
                 {
                     // The dead foe leaves both the fight and the location, so later attackers and
                     // later turns never target it.
-                    confrontationParty.NPCs.Remove(character2);
-                    thePlayer.CurrentLocation.GameCharacters.Remove(character2);
+                    confrontationParty.NPCs.Remove(defender);
+                    thePlayer.CurrentLocation.GameCharacters.Remove(defender);
                     status = "DEAD";
                     // Gold earned is the summed Value of whatever armour, shield and weapon the
                     // foe had equipped, e.g. 10 + 5 + 15 = 30.
-                    if (character2.Armor != null)
-                        loot += character2.Armor.Value;
-                    if (character2.Shield != null)
-                        loot += character2.Shield.Value;
-                    if (character2.Weapon != null)
-                        loot += character2.Weapon.Value;
+                    if (defender.Armor != null)
+                        loot += defender.Armor.Value;
+                    if (defender.Shield != null)
+                        loot += defender.Shield.Value;
+                    if (defender.Weapon != null)
+                        loot += defender.Weapon.Value;
                     thePlayer.GoldPoints += loot;
                 }
                 response += "---------------------------------------------\n";
-                response += "Offensive: " + character1.Name+ "\n";
-                response += "Defensive: " + character2.Name + "\n";
-                if (character1.Weapon != null)
-                    response += "Offensive Weapon used: " +character1.Weapon.Label + "\n";
+                response += "Offensive: " + attacker.Name+ "\n";
+                response += "Defensive: " + defender.Name + "\n";
+                if (attacker.Weapon != null)
+                    response += "Offensive Weapon used: " +attacker.Weapon.Label + "\n";
                 else response += "Offensive Weapon used: Fist\n";
-                if (character2.Armor != null)
-                    response += "Defensive Armor: " + character2.Armor.Label + "\n";
+                if (defender.Armor != null)
+                    response += "Defensive Armor: " + defender.Armor.Label + "\n";
                 else response += "Defensive Armor: Naked body\n";
-                if (character2.Shield != null)
-                    response += "Defensive Shield: " + character2.Shield.Label + "\n";
+                if (defender.Shield != null)
+                    response += "Defensive Shield: " + defender.Shield.Label + "\n";
                 else response += "Defensive Shield: None\n";
                 response += "Inflicted damage to defensive character: " + result + "\n";
-                response += "Defensive character life left: " + character2.LifePoints + "\n";
+                response += "Defensive character life left: " + defender.LifePoints + "\n";
                 response += "Defensive character status: " + status + "\n";
                 if (status.Equals("DEAD"))
                     response += "Gold Points Earned: " + loot + "\n";
@@ -101,38 +101,38 @@ namespace MazeGame.Engine.Control
                 response += "\n\nTURN: ENEMY PARTY\n\n";
                 for (int i = 0; i < confrontationParty.NPCs.Count; i++)
                 {
-                    GameCharacter character1 = confrontationParty.NPCs[i];
-                    int attack = character1.DoAttack();
-                    GameCharacter character2 = playerParty.NPCs[new Dice(0, playerParty.NPCs.Count - 1).roll()];
-                    int defense = character2.DoDefend();
+                    GameCharacter attacker = confrontationParty.NPCs[i];
+                    int attack = attacker.DoAttack();
+                    GameCharacter defender = playerParty.NPCs[new Dice(0, playerParty.NPCs.Count - 1).roll()];
+                    int defense = defender.DoDefend();
                     int result = attack - defense;
                     if (result < 0)
                         result = 0;
-                    character2.LifePoints -= result;
+                    defender.LifePoints -= result;
                     string status = "ALIVE";
-                    if (character2.LifePoints < 0)
+                    if (defender.LifePoints < 0)
                     {
                         // A dead member leaves the player's party; the player stays in it, and the
                         // game ends after this turn.
-                        if (character2 != thePlayer)
-                            playerParty.NPCs.Remove(character2);
-                        thePlayer.CurrentLocation.GameCharacters.Remove(character2);
+                        if (defender != thePlayer)
+                            playerParty.NPCs.Remove(defender);
+                        thePlayer.CurrentLocation.GameCharacters.Remove(defender);
                         status = "DEAD";
                     }
                     response += "---------------------------------------------\n";
-                    response += "Offensive: " + character1.Name + "\n";
-                    response += "Defensive: " + character2.Name + "\n";
-                    if (character1.Weapon != null)
-                        response += "Offensive Weapon used: " + character1.Weapon.Label + "\n";
+                    response += "Offensive: " + attacker.Name + "\n";
+                    response += "Defensive: " + defender.Name + "\n";
+                    if (attacker.Weapon != null)
+                        response += "Offensive Weapon used: " + attacker.Weapon.Label + "\n";
                     else response += "Offensive Weapon used: Fist\n";
-                    if (character2.Armor != null)
-                        response += "Defensive Armor: " + character2.Armor.Label + "\n";
+                    if (defender.Armor != null)
+                        response += "Defensive Armor: " + defender.Armor.Label + "\n";
                     else response += "Defensive Armor: Naked body\n";
-                    if (character2.Shield != null)
-                        response += "Defensive Shield: " + character2.Shield.Label + "\n";
+                    if (defender.Shield != null)
+                        response += "Defensive Shield: " + defender.Shield.Label + "\n";
                     else response += "Defensive Shield: None\n";
                     response += "Inflicted damage to defensive character: " + result + "\n";
-                    response += "Defensive character life left: " + character2.LifePoints + "\n";
+                    response += "Defensive character life left: " + defender.LifePoints + "\n";
                     response += "Defensive character status: " + status + "\n";
 
                 }

@@ -22,24 +22,24 @@ namespace MazeGame.Engine.Control
                 // escape
                 List<Exit> exits = new List<Exit>();
 
-                Exit exit = thePlayer.CurrentLocation.GetExit("UP");
-                Exit exit2 = thePlayer.CurrentLocation.GetExit("LEFT");
-                Exit exit3 = thePlayer.CurrentLocation.GetExit("RIGHT");
-                Exit exit4 = thePlayer.CurrentLocation.GetExit("DOWN");
-                if (exit != null)
-                    exits.Add(exit);
-                if (exit2 != null)
-                    exits.Add(exit2);
-                if (exit3 != null)
-                    exits.Add(exit3);
-                if (exit4 != null)
-                    exits.Add(exit4);
+                Exit upExit = thePlayer.CurrentLocation.GetExit("UP");
+                Exit leftExit = thePlayer.CurrentLocation.GetExit("LEFT");
+                Exit rightExit = thePlayer.CurrentLocation.GetExit("RIGHT");
+                Exit downExit = thePlayer.CurrentLocation.GetExit("DOWN");
+                if (upExit != null)
+                    exits.Add(upExit);
+                if (leftExit != null)
+                    exits.Add(leftExit);
+                if (rightExit != null)
+                    exits.Add(rightExit);
+                if (downExit != null)
+                    exits.Add(downExit);
 
                 thePlayer.CombatState = CombatState.Passive;
                 // Picks one available exit at random; a block with no exits would leave the list
                 // empty and the index would throw.
-                Exit smallExit = exits[new Dice(0, exits.Count - 1).roll()];
-                thePlayer.CurrentLocation = smallExit.Destination;
+                Exit escapeExit = exits[new Dice(0, exits.Count - 1).roll()];
+                thePlayer.CurrentLocation = escapeExit.Destination;
 
                 return new CommandResponse("You have flee from an unknown destination, try to look.");
             }

@@ -14,9 +14,9 @@ namespace MazeGame.Engine.Control
 
             string weaponName = userInput.Arguments[0];
 
-            Item weaponNameItem = thePlayer.Backpack.GetItem(weaponName);
+            Item item = thePlayer.Backpack.GetItem(weaponName);
 
-            if (!(weaponNameItem is Weapon))
+            if (!(item is Weapon))
                 return new CommandResponse("The weapon cannot be found in your back pack.");
 
             // The old weapon goes into the backpack before the new one comes out; if the backpack

@@ -64,13 +64,13 @@ namespace MazeGame.Engine.Entity
             {
                 //10,1d8,7
                 string line = WEAPON_CHART[weaponLabel];
-                String[] splitLine1 = line.Split(new char[]{','});
-                int value = Int32.Parse(splitLine1[0]);
-                String[] splitLine2 = splitLine1[1].Split(new char[] { 'd' });
-                int weight = Int32.Parse(splitLine1[2]);
+                String[] itemInfo = line.Split(new char[]{','});
+                int value = Int32.Parse(itemInfo[0]);
+                String[] damageRange = itemInfo[1].Split(new char[] { 'd' });
+                int weight = Int32.Parse(itemInfo[2]);
                 Weapon w = new Weapon("Weapon", weaponLabel, weight,value);
-                w.MinDamage = Int32.Parse(splitLine2[0]);
-                w.MaxDamage = Int32.Parse(splitLine2[1]);
+                w.MinDamage = Int32.Parse(damageRange[0]);
+                w.MaxDamage = Int32.Parse(damageRange[1]);
                 return w;
             }
             catch
