@@ -52,124 +52,123 @@ namespace MazeGame
             for (int i = 0; i < myMaze.Length; i++)
                 myMaze[i] = new Location(descriptions[i], "Block " + (i + 1));
 
-            // These aliases only name the array slots for the exit wiring below; the names do not
-            // match the descriptions, so go by the index.
-            Location myLaboratory = myMaze[0];
-            Location myOffice = myMaze[1];
-            Location myGallery = myMaze[2];
-            Location myRehearsalRoom = myMaze[3];
-            Location myLoadingDock = myMaze[4];
-            Location myAuditorium = myMaze[5];
-            Location myDiningHall = myMaze[6];
-            Location myLockerRoom = myMaze[7];
-            Location myResidenceHall = myMaze[8];
-            Location myCommonRoom = myMaze[9];
-            Location myDrinkingLounge = myMaze[10];
-            Location myLibrary = myMaze[11];
-            Location myStudyLounge = myMaze[12];
-            Location myComputerLab = myMaze[13];
-            Location myOlympicPool = myMaze[14];
-            Location myRaquetClubLounge = myMaze[15];
-            Location myWeightRoom = myMaze[16];
-            Location myLawn = myMaze[17];
-            Location myOutside = myMaze[18];
-            Location myParkingLot = myMaze[19];
-            Location myFitnessCenter = myMaze[20];
+            // These aliases name the array slots for the exit wiring below.
+            Location block1 = myMaze[0];
+            Location block2 = myMaze[1];
+            Location block3 = myMaze[2];
+            Location block4 = myMaze[3];
+            Location block5 = myMaze[4];
+            Location block6 = myMaze[5];
+            Location block7 = myMaze[6];
+            Location block8 = myMaze[7];
+            Location block9 = myMaze[8];
+            Location block10 = myMaze[9];
+            Location block11 = myMaze[10];
+            Location block12 = myMaze[11];
+            Location block13 = myMaze[12];
+            Location block14 = myMaze[13];
+            Location block15 = myMaze[14];
+            Location block16 = myMaze[15];
+            Location block17 = myMaze[16];
+            Location block18 = myMaze[17];
+            Location block19 = myMaze[18];
+            Location block20 = myMaze[19];
+            Location block21 = myMaze[20];
 
             // create exits
-            Exit laboratoryExit1 = new Exit("Exit to block 1", myMaze[0]);
+            Exit exitToBlock1 = new Exit("Exit to block 1", myMaze[0]);
             // Exit objects are shared: several blocks point at the same Exit instance, so it must
             // not hold any state tied to one side.
-            Exit officeExit2 = new Exit("Exit to block 2", myMaze[1]);
-            Exit galleryExit3 = new Exit("Exit to block 3", myMaze[2]);
-            Exit rehearsalRoomExit4 = new Exit("Exit to block 4", myMaze[3]);
-            Exit loadingDockExit5 = new Exit("Exit to block 5", myMaze[4]);
-            Exit auditoriumExit6 = new Exit("Exit to block 6", myMaze[5]);
-            Exit diningHallExit7 = new Exit("Exit to block 7", myMaze[6]);
-            Exit lockerRoomExit8 = new Exit("Exit to block 8", myMaze[7]);
-            Exit residenceHallExit9 = new Exit("Exit to block 9", myMaze[8]);
-            Exit commonRoomExit10 = new Exit("Exit to block 10", myMaze[9]);
-            Exit drinkingLoungeExit11 = new Exit("Exit to block 11", myMaze[10]);
-            Exit libraryExit12 = new Exit("Exit to block 12", myMaze[11]);
-            Exit studyLoungeExit13 = new Exit("Exit to block 13", myMaze[12]);
-            Exit computerLabExit14 = new Exit("Exit to block 14", myMaze[13]);
-            Exit olympicPoolExit15 = new Exit("Exit to block 15", myMaze[14]);
-            Exit raquetClubLoungeExit16 = new Exit("Exit to block 16", myMaze[15]);
-            Exit weightRoomExit17 = new Exit("Exit to block 17", myMaze[16]);
-            Exit lawnExit18 = new Exit("Exit to block 18", myMaze[17]);
-            Exit outsideExit19 = new Exit("Exit to block 19", myMaze[18]);
-            Exit parkingLotExit20 = new Exit("Exit to block 20", myMaze[19]);
-            Exit fitnessCenterExit21 = new Exit("Exit to block 21", myMaze[20]);
+            Exit exitToBlock2 = new Exit("Exit to block 2", myMaze[1]);
+            Exit exitToBlock3 = new Exit("Exit to block 3", myMaze[2]);
+            Exit exitToBlock4 = new Exit("Exit to block 4", myMaze[3]);
+            Exit exitToBlock5 = new Exit("Exit to block 5", myMaze[4]);
+            Exit exitToBlock6 = new Exit("Exit to block 6", myMaze[5]);
+            Exit exitToBlock7 = new Exit("Exit to block 7", myMaze[6]);
+            Exit exitToBlock8 = new Exit("Exit to block 8", myMaze[7]);
+            Exit exitToBlock9 = new Exit("Exit to block 9", myMaze[8]);
+            Exit exitToBlock10 = new Exit("Exit to block 10", myMaze[9]);
+            Exit exitToBlock11 = new Exit("Exit to block 11", myMaze[10]);
+            Exit exitToBlock12 = new Exit("Exit to block 12", myMaze[11]);
+            Exit exitToBlock13 = new Exit("Exit to block 13", myMaze[12]);
+            Exit exitToBlock14 = new Exit("Exit to block 14", myMaze[13]);
+            Exit exitToBlock15 = new Exit("Exit to block 15", myMaze[14]);
+            Exit exitToBlock16 = new Exit("Exit to block 16", myMaze[15]);
+            Exit exitToBlock17 = new Exit("Exit to block 17", myMaze[16]);
+            Exit exitToBlock18 = new Exit("Exit to block 18", myMaze[17]);
+            Exit exitToBlock19 = new Exit("Exit to block 19", myMaze[18]);
+            Exit exitToBlock20 = new Exit("Exit to block 20", myMaze[19]);
+            Exit exitToBlock21 = new Exit("Exit to block 21", myMaze[20]);
 
             // assign exits to their appropriate locations          
-            myLaboratory.AddExit("UP", galleryExit3);
-            myLaboratory.AddExit("LEFT", officeExit2);
-            myLaboratory.AddExit("RIGHT", rehearsalRoomExit4);
-            myLaboratory.AddExit("DOWN", loadingDockExit5);
+            block1.AddExit("UP", exitToBlock3);
+            block1.AddExit("LEFT", exitToBlock2);
+            block1.AddExit("RIGHT", exitToBlock4);
+            block1.AddExit("DOWN", exitToBlock5);
             
-            myOffice.AddExit("LEFT", auditoriumExit6);
-            myOffice.AddExit("RIGHT", laboratoryExit1);
+            block2.AddExit("LEFT", exitToBlock6);
+            block2.AddExit("RIGHT", exitToBlock1);
 
-            myGallery.AddExit("UP", diningHallExit7);
-            myGallery.AddExit("DOWN", laboratoryExit1);
+            block3.AddExit("UP", exitToBlock7);
+            block3.AddExit("DOWN", exitToBlock1);
 
-            myRehearsalRoom.AddExit("LEFT", laboratoryExit1);
-            myRehearsalRoom.AddExit("RIGHT", lockerRoomExit8);
+            block4.AddExit("LEFT", exitToBlock1);
+            block4.AddExit("RIGHT", exitToBlock8);
 
-            myLoadingDock.AddExit("UP", laboratoryExit1);
-            myLoadingDock.AddExit("DOWN", residenceHallExit9);
+            block5.AddExit("UP", exitToBlock1);
+            block5.AddExit("DOWN", exitToBlock9);
 
-            myAuditorium.AddExit("UP", commonRoomExit10);
-            myAuditorium.AddExit("RIGHT", officeExit2);
-            myAuditorium.AddExit("DOWN", fitnessCenterExit21);
+            block6.AddExit("UP", exitToBlock10);
+            block6.AddExit("RIGHT", exitToBlock2);
+            block6.AddExit("DOWN", exitToBlock21);
 
-            myDiningHall.AddExit("LEFT", lawnExit18);
-            myDiningHall.AddExit("RIGHT", drinkingLoungeExit11);
-            myDiningHall.AddExit("DOWN", galleryExit3);
+            block7.AddExit("LEFT", exitToBlock18);
+            block7.AddExit("RIGHT", exitToBlock11);
+            block7.AddExit("DOWN", exitToBlock3);
 
-            myLockerRoom.AddExit("UP", outsideExit19);
-            myLockerRoom.AddExit("LEFT", rehearsalRoomExit4);
-            myLockerRoom.AddExit("DOWN", libraryExit12);
+            block8.AddExit("UP", exitToBlock19);
+            block8.AddExit("LEFT", exitToBlock4);
+            block8.AddExit("DOWN", exitToBlock12);
 
-            myResidenceHall.AddExit("UP", loadingDockExit5);
-            myResidenceHall.AddExit("LEFT", studyLoungeExit13);
-            myResidenceHall.AddExit("RIGHT", parkingLotExit20);
+            block9.AddExit("UP", exitToBlock5);
+            block9.AddExit("LEFT", exitToBlock13);
+            block9.AddExit("RIGHT", exitToBlock20);
 
-            myCommonRoom.AddExit("UP", computerLabExit14);
-            myCommonRoom.AddExit("DOWN", auditoriumExit6);
+            block10.AddExit("UP", exitToBlock14);
+            block10.AddExit("DOWN", exitToBlock6);
 
-            myDrinkingLounge.AddExit("LEFT", diningHallExit7);
-            myDrinkingLounge.AddExit("RIGHT", olympicPoolExit15);
+            block11.AddExit("LEFT", exitToBlock7);
+            block11.AddExit("RIGHT", exitToBlock15);
 
-            myLibrary.AddExit("UP", lockerRoomExit8);
-            myLibrary.AddExit("DOWN", raquetClubLoungeExit16);
+            block12.AddExit("UP", exitToBlock8);
+            block12.AddExit("DOWN", exitToBlock16);
 
-            myStudyLounge.AddExit("LEFT", weightRoomExit17);
-            myStudyLounge.AddExit("RIGHT", residenceHallExit9);
+            block13.AddExit("LEFT", exitToBlock17);
+            block13.AddExit("RIGHT", exitToBlock9);
 
-            myComputerLab.AddExit("RIGHT", lawnExit18);
-            myComputerLab.AddExit("DOWN", commonRoomExit10);
+            block14.AddExit("RIGHT", exitToBlock18);
+            block14.AddExit("DOWN", exitToBlock10);
 
-            myOlympicPool.AddExit("LEFT", drinkingLoungeExit11);
-            myOlympicPool.AddExit("DOWN", outsideExit19);
+            block15.AddExit("LEFT", exitToBlock11);
+            block15.AddExit("DOWN", exitToBlock19);
 
-            myRaquetClubLounge.AddExit("UP", libraryExit12);
-            myRaquetClubLounge.AddExit("LEFT", parkingLotExit20);
+            block16.AddExit("UP", exitToBlock12);
+            block16.AddExit("LEFT", exitToBlock20);
 
-            myWeightRoom.AddExit("UP", fitnessCenterExit21);
-            myWeightRoom.AddExit("RIGHT", studyLoungeExit13);
+            block17.AddExit("UP", exitToBlock21);
+            block17.AddExit("RIGHT", exitToBlock13);
 
-            myLawn.AddExit("LEFT", raquetClubLoungeExit16);
-            myLawn.AddExit("RIGHT", diningHallExit7);
+            block18.AddExit("LEFT", exitToBlock16);
+            block18.AddExit("RIGHT", exitToBlock7);
 
-            myOutside.AddExit("UP", olympicPoolExit15);
-            myOutside.AddExit("DOWN", lockerRoomExit8);
+            block19.AddExit("UP", exitToBlock15);
+            block19.AddExit("DOWN", exitToBlock8);
 
-            myParkingLot.AddExit("LEFT", residenceHallExit9);
-            myParkingLot.AddExit("RIGHT", raquetClubLoungeExit16);
+            block20.AddExit("LEFT", exitToBlock9);
+            block20.AddExit("RIGHT", exitToBlock16);
 
-            myFitnessCenter.AddExit("UP", auditoriumExit6);
-            myFitnessCenter.AddExit("DOWN", weightRoomExit17);
+            block21.AddExit("UP", exitToBlock6);
+            block21.AddExit("DOWN", exitToBlock17);
         
             // Copied in block order so GetStartUp's index 0 is block 1.
             locations = new List<Location>();
@@ -177,7 +176,7 @@ namespace MazeGame
                 locations.Add(l);
      
             // black smith at bed room
-            myLaboratory.GameCharacters.Add(new BlackSmith());
+            block1.GameCharacters.Add(new BlackSmith());
 
             // Only the chart keys are kept, so the charts must be initialized before this
             // constructor runs (Program does this first).
@@ -246,37 +245,37 @@ namespace MazeGame
            
             // Placement consumes all 11: 3 hostile in block 8, allies in blocks 16, 17, 10 and 21,
             // 2 hostile in block 7 and 2 in block 9.
-            myLockerRoom.GameCharacters.Add(queueNPC.Dequeue());
-            myLockerRoom.GameCharacters.Add(queueNPC.Dequeue());
-            myLockerRoom.GameCharacters.Add(queueNPC.Dequeue());
+            block8.GameCharacters.Add(queueNPC.Dequeue());
+            block8.GameCharacters.Add(queueNPC.Dequeue());
+            block8.GameCharacters.Add(queueNPC.Dequeue());
 
             // Every guard starts hostile; these four are switched to friendly so PersuadeCommand
             // can recruit them.
             NonPlayerCharacter friendlyNPC1 = queueNPC.Dequeue();
             friendlyNPC1.Dialog = "Hi, let me join your quest to escape this prison.";
             friendlyNPC1.IsHostile = false;
-            myRaquetClubLounge.GameCharacters.Add(friendlyNPC1);
+            block16.GameCharacters.Add(friendlyNPC1);
 
             NonPlayerCharacter friendlyNPC2 = queueNPC.Dequeue();
             friendlyNPC2.Dialog = "Hi, let me join your quest to escape this prison.";
             friendlyNPC2.IsHostile = false;
-            myWeightRoom.GameCharacters.Add(friendlyNPC2);
+            block17.GameCharacters.Add(friendlyNPC2);
 
-            myDiningHall.GameCharacters.Add(queueNPC.Dequeue());
-            myDiningHall.GameCharacters.Add(queueNPC.Dequeue());
+            block7.GameCharacters.Add(queueNPC.Dequeue());
+            block7.GameCharacters.Add(queueNPC.Dequeue());
 
             NonPlayerCharacter friendlyNPC3 = queueNPC.Dequeue();
             friendlyNPC3.Dialog = "Hi, let me join your quest to escape this prison.";
             friendlyNPC3.IsHostile = false;
-            myCommonRoom.GameCharacters.Add(friendlyNPC3);
+            block10.GameCharacters.Add(friendlyNPC3);
 
             NonPlayerCharacter friendlyNPC4 = queueNPC.Dequeue();
             friendlyNPC4.Dialog = "Hi, let me join your quest to escape this prison.";
             friendlyNPC4.IsHostile = false;
-            myFitnessCenter.GameCharacters.Add(friendlyNPC4);
+            block21.GameCharacters.Add(friendlyNPC4);
 
-            myResidenceHall.GameCharacters.Add(queueNPC.Dequeue());
-            myResidenceHall.GameCharacters.Add(queueNPC.Dequeue());
+            block9.GameCharacters.Add(queueNPC.Dequeue());
+            block9.GameCharacters.Add(queueNPC.Dequeue());
             
         }
 
