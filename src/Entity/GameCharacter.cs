@@ -11,8 +11,8 @@ namespace MazeGame.Engine.Entity {
                                           266, 306, 346, 400, 466, 533, 613, 693, 800, 933};
 
         /// <summary>
-        /// Indexed by strength minus one. Values at index 45 and beyond are unreachable, because
-        /// StrengthModifier caps any strength above 46 at the last entry, 18.
+        /// Indexed by strength minus one. StrengthModifier caps any strength above 46 at the last
+        /// entry, 18.
         /// </summary>
         public static int[] STRENGTH_MODIFIER_CHART = {-5, -4, -4, -3, -3, -2, -2, -1, -1, 0, 
                                                          0, 1, 1, 2, 2, 3, 3, 4, 4, 6, 
